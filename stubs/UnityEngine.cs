@@ -71,9 +71,10 @@ namespace UnityEngine {
 		internal static readonly List<Collider> colliders = new();
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) {
 			hitInfo = default;
+			N unit = N.Normalize(direction.n);
 			foreach (Collider collider in colliders.Where(c => c.gameObject.activeSelf)) {
 				N toCentre = collider.transform.position.n - origin.n;
-				float along = N.Dot(toCentre, N.Normalize(direction.n));
+				float along = N.Dot(toCentre, unit);
 				// NaN: the ray misses; negative: it starts inside or past the sphere.
 				float enter = along - MathF.Sqrt(collider.radius * collider.radius - toCentre.LengthSquared() + along * along);
 				if (enter >= 0 && enter <= maxDistance) {
