@@ -19,8 +19,8 @@ public static class Example {
 
 		Animation gate = door.AddComponent<Animation>();
 		gate.enabled = false;
-		truck.AddComponent<RaYTruckFront>().door = door;
-		truck.AddComponent<RaYTruckBack>();
+		truck.AddComponent<RayTruckFront>().door = door;
+		truck.AddComponent<RayTruckBack>();
 		truck.AddComponent<skidMarks>();
 		Make("GatePointCol", 10).AddComponent<Collider>();
 		Make("RayColbck", 20).AddComponent<Collider>();
@@ -49,7 +49,7 @@ public static class Example {
 			truck.transform.position = new(0, 0, z);
 			foreach (GameObject obj in scene)
 				obj.SendMessage("Update");
-			Console.WriteLine($"truck at {z}: gate open {gate.enabled}, isFront {RaYTruckFront.isFront}, isBack {RaYTruckBack.isBack}; "
+			Console.WriteLine($"truck at {z}: gate open {gate.enabled}, isFront {RayTruckFront.isFront}, isBack {RayTruckBack.isBack}; "
 				+ $"timer {timer.timetext.text}, failed {failed.activeSelf}; alpha {sprite.color.a:0.00}");
 		}
 		Input.pressedKey = KeyCode.Escape;

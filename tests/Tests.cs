@@ -36,18 +36,18 @@ public class Tests {
 	public void Sensors() {
 		GameObject truck = Make("Truck"), door = Make("Door");
 		door.AddComponent<Animation>().enabled = false;
-		truck.AddComponent<RaYTruckFront>().door = door;
-		truck.AddComponent<RaYTruckBack>();
+		truck.AddComponent<RayTruckFront>().door = door;
+		truck.AddComponent<RayTruckBack>();
 		Make("RayColbck", 994.9f).AddComponent<Collider>();
 		Make("GatePointCol", 1003).AddComponent<Collider>();
 		Make("RayColfrnt", 1013).AddComponent<Collider>();
 		truck.SendMessage("Start");
 		UpdateAt(truck, 1000);
-		Assert.False(RaYTruckBack.isBack);
+		Assert.False(RayTruckBack.isBack);
 		Assert.True(door.GetComponent<Animation>().enabled);
 		UpdateAt(truck, 999);
 		UpdateAt(truck, 1005);
-		Assert.True(RaYTruckBack.isBack && RaYTruckFront.isFront);
+		Assert.True(RayTruckBack.isBack && RayTruckFront.isFront);
 	}
 
 	[Fact]

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class RaYTruckBack : MonoBehaviour {
+public class RayTruckBack : MonoBehaviour {
 	Ray ray;
 	RaycastHit hit ;
 	public static bool isBack;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class RaYTruckFront : MonoBehaviour {
+public class RayTruckFront : MonoBehaviour {
 	Ray ray;
 	RaycastHit hit ;
 	public static bool isFront;
