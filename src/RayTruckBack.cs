@@ -9,11 +9,11 @@ public class RayTruckBack : MonoBehaviour {
 	}
 
 	void Update () {
-		Vector3 fwd = transform.TransformDirection(Vector3.back)* 5;
+		Vector3 back = transform.TransformDirection(Vector3.back)* 5;
 		
-		Debug.DrawRay(transform.position,fwd,Color.green);
+		Debug.DrawRay(transform.position,back,Color.green);
 		// Only 4.21 units are tested, less than the drawn ray of 5.
-		if(Physics.Raycast(transform.position,fwd,out hit,4.21f))
+		if(Physics.Raycast(transform.position,back,out hit,4.21f))
 		{      
 			if(hit.collider.name == "RayColbck"){
 				print("colbck");
