@@ -19,7 +19,7 @@ public class pingpong : MonoBehaviour {
 						currentTime += Time.deltaTime;
 						if (currentTime <= timeItTakesToFade) {
 								// Alpha rises linearly: at 1.5 of 3 seconds it is 0.5.
-								fadeValue = 0 + (currentTime / timeItTakesToFade);
+								fadeValue = currentTime / timeItTakesToFade;
 								temp.color = new Color (1, 1, 1, fadeValue);
 						} else {
 								// Static, so every instance stops once any one finishes.
